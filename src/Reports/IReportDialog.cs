@@ -1,0 +1,15 @@
+using System.Xml;
+
+namespace ClockWork.WebsiteLinkVerifier.Reports
+{
+	/// <summary>
+	/// A dialog that produces a report from a Verifier's results.
+	/// </summary>
+	public interface IReportDialog
+	{
+		Verifier Verifier { get; set; }
+		XmlDocument ReportData { get; set; }
+		string ReportPath { get; set; }
+		void Show();
+	}
+}
