@@ -5,7 +5,7 @@ using System.Xml.Xsl;
 namespace ClockWork.WebsiteLinkVerifier
 {
 	/// <summary>
-	/// Holds the verification results and transforms them into reports.
+	/// Holds the results and transforms them into reports.
 	/// </summary>
 	public class Verifier
 	{

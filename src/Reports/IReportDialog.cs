@@ -3,7 +3,7 @@ using System.Xml;
 namespace ClockWork.WebsiteLinkVerifier.Reports
 {
 	/// <summary>
-	/// A dialog that produces a report from a Verifier's results.
+	/// A dialog that makes a report of a Verifier's results.
 	/// </summary>
 	public interface IReportDialog
 	{
