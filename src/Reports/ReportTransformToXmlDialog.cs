@@ -59,11 +59,13 @@ namespace ClockWork.WebsiteLinkVerifier.Forms.Reports
 
 				// The writer is closed before the stream so buffered text is flushed into the
 				// file.
-				Stream outStream = sd.OpenFile();
-				TextWriter tw = new StreamWriter(outStream);
-				tw.Write(s);
-				tw.Close();
-				outStream.Close();
+				using (Stream outStream = sd.OpenFile())
+				{
+					TextWriter tw = new StreamWriter(outStream);
+					tw.Write(s);
+					tw.Close();
+					outStream.Close();
+				}
 			}
 		}
 	}
