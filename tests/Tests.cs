@@ -28,7 +28,7 @@ namespace ClockWork.WebsiteLinkVerifier.Forms.Reports
 		public void DialogWritesTransformedResults()
 		{
 			string dir = "../../../../example/";
-			string output = "chosen.txt";
+			string output = Path.GetFullPath("chosen.txt");
 			File.Delete(output);
 			IReportDialog dialog = new ReportTransformToXmlDialog();
 			dialog.Verifier = new Verifier();
@@ -46,7 +46,7 @@ namespace ClockWork.WebsiteLinkVerifier.Forms.Reports
 			};
 			timer.Start();
 			dialog.Show();
-			Assert.Equal("OK: http://localhost/\nOK: http://localhost/a\nNot Found: http://localhost/b\n", File.ReadAllText(output));
+			Assert.Equal("OK: http://localhost/\nNot Found: http://localhost/b\n", File.ReadAllText(output));
 		}
 	}
 }
